@@ -34,9 +34,10 @@ namespace Amazon.SimpleDB
 
 		public void CreateDomain(CreateDomainRequest request)
 		{
+			string file = DomainFile(request.DomainName);
 			Directory.CreateDirectory(folder);
-			if (!File.Exists(DomainFile(request.DomainName)))
-				File.WriteAllText(DomainFile(request.DomainName), "");
+			if (!File.Exists(file))
+				File.WriteAllText(file, "");
 		}
 
 		public void PutAttributes(PutAttributesRequest request)

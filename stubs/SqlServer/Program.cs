@@ -50,7 +50,7 @@ void Serve(Stream stream)
 			Done(w, 0, 0, 0);
 		}
 		else if (type == 0x01) // SQL batch
-			Batch(w, db, Encoding.Unicode.GetString(data, BitConverter.ToInt32(data, 0), data.Length - BitConverter.ToInt32(data, 0)));
+			Batch(w, db, Encoding.Unicode.GetString(data.AsSpan(BitConverter.ToInt32(data, 0)))); // after the headers block
 		else
 			Done(w, 0, 0, 0);
 		Send(stream, ((MemoryStream)w.BaseStream).ToArray());
@@ -90,7 +90,7 @@ void Batch(BinaryWriter w, SqliteConnection db, string sql)
 		Token(w, 0xAA, t =>
 		{
 			t.Write(50000); t.Write((byte)1); t.Write((byte)16);
-			t.Write((ushort)ex.Message.Length); t.Write(Encoding.Unicode.GetBytes(ex.Message));
+			UsVarChar(t, ex.Message);
 			BVarChar(t, "SqlServer"); BVarChar(t, ""); t.Write(1);
 		});
 		Done(w, 2, 0xC1, 0);
@@ -111,7 +111,7 @@ void Result(BinaryWriter w, string[] columns, bool[] keys, string table, List<st
 	}
 	if (table != null)
 	{
-		Token(w, 0xA4, t => { t.Write((byte)2); foreach (string part in new[] { "dbo", table }) { t.Write((ushort)part.Length); t.Write(Encoding.Unicode.GetBytes(part)); } });
+		Token(w, 0xA4, t => { t.Write((byte)2); UsVarChar(t, "dbo"); UsVarChar(t, table); });
 		Token(w, 0xA5, t => { for (int i = 0; i < columns.Length; i++) t.Write(new byte[] { (byte)(i + 1), 1, (byte)(keys[i] ? 8 : 0) }); });
 	}
 	foreach (string[] row in rows)
@@ -149,6 +149,12 @@ void Done(BinaryWriter w, ushort status, ushort command, long count)
 void BVarChar(BinaryWriter w, string s)
 {
 	w.Write((byte)s.Length);
+	w.Write(Encoding.Unicode.GetBytes(s));
+}
+
+void UsVarChar(BinaryWriter w, string s)
+{
+	w.Write((ushort)s.Length);
 	w.Write(Encoding.Unicode.GetBytes(s));
 }
 
