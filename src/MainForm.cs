@@ -139,7 +139,7 @@ namespace SqlToSdb
 
 		void sdb_UploadProgress(object sender, UploadProgressArgs e)
 		{
-			// called by another thread
+			// called by the form's thread, through the worker's ReportProgress
 			progressForm.SetProgress(e.Current, e.Percent);
 		}
 

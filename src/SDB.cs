@@ -32,6 +32,7 @@ namespace SqlToSdb
 			worker.WorkerSupportsCancellation = true;
 			worker.WorkerReportsProgress = true;
 			worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+			worker.ProgressChanged += new ProgressChangedEventHandler(worker_ProgressChanged);
 			worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
 
 			worker.RunWorkerAsync();
@@ -56,11 +57,16 @@ namespace SqlToSdb
 					return;
 				}
 				Upload(tables[i]);
-				if (UploadProgress != null)
-				{
-					int p = (i + 1) * 100 / n;
-					UploadProgress(this, new UploadProgressArgs(tables[i], p));
-				}
+				int p = (i + 1) * 100 / n;
+				worker.ReportProgress(p, tables[i]);
+			}
+		}
+
+		void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			if (UploadProgress != null)
+			{
+				UploadProgress(this, new UploadProgressArgs((string)e.UserState, e.ProgressPercentage));
 			}
 		}
 

@@ -6,6 +6,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SqlToSdb.Tests
@@ -51,29 +52,43 @@ namespace SqlToSdb.Tests
 		}
 	}
 
+	// runs posted callbacks at once, on the posting thread
+	class InlineContext : SynchronizationContext
+	{
+		public override void Post(SendOrPostCallback d, object state)
+		{
+			d(state);
+		}
+	}
+
 	public class UploadTests : IClassFixture<ServerFixture>
 	{
 		readonly ServerFixture server;
 		readonly string simpleDb = Path.Combine(Path.GetTempPath(), "SimpleDB" + Guid.NewGuid().ToString("N"));
 		readonly List<UploadProgressArgs> progress = new List<UploadProgressArgs>();
+		readonly List<int> progressThreads = new List<int>();
 
 		public UploadTests(ServerFixture server)
 		{
 			this.server = server;
 		}
 
-		string Upload(bool cancel, params string[] tables)
+		// uploads as the form does, from a thread with the given context, which is pumped until the upload completes
+		string Upload(SynchronizationContext context, bool cancel, params string[] tables)
 		{
 			Environment.SetEnvironmentVariable("SIMPLEDB_DIR", simpleDb);
+			SynchronizationContext.SetSynchronizationContext(context);
 			SDB sdb = new SDB("access", "secret");
 			string message = null;
 			ManualResetEvent completed = new ManualResetEvent(false);
-			sdb.UploadProgress += (s, e) => { progress.Add(e); if (cancel) sdb.CancelUploading(); };
+			sdb.UploadProgress += (s, e) => { progress.Add(e); progressThreads.Add(Thread.CurrentThread.ManagedThreadId); if (cancel) sdb.CancelUploading(); };
 			sdb.UploadCompleted += (s, e) => { message = e.Message; completed.Set(); };
 			DBContext db = new DBContext(server.Login());
 			db.ChangeDatabase("Shop");
 			sdb.UploadTablesAsync(db, tables);
-			Assert.True(completed.WaitOne(30000));
+			for (int i = 0; i < 3000 && !completed.WaitOne(10); i++)
+				Application.DoEvents();
+			Assert.True(completed.WaitOne(0));
 			return message;
 		}
 
@@ -96,26 +111,27 @@ namespace SqlToSdb.Tests
 		[Fact]
 		public void UploadPutsOneItemPerRowNamedByKey()
 		{
-			Assert.Equal("", Upload(false, "[dbo].[Customers]", "[dbo].[Lines]", "[dbo].[Notes]"));
+			Assert.Equal("", Upload(new WindowsFormsSynchronizationContext(), false, "[dbo].[Customers]", "[dbo].[Lines]", "[dbo].[Notes]"));
 			Assert.Equal(new[] { "1\tId\t1", "1\tName\tAlice", "2\tId\t2", "2\tName\t" }, Domain("Customers"));
 			Assert.Contains("100_2\tProduct\tInk", Domain("Lines"));
 			Assert.Equal(6, Domain("Lines").Length);
 			Assert.Equal(new[] { "0\tText\tx", "1\tText\ty" }, Domain("Notes"));
 			Assert.Equal("[dbo].[Notes]", progress[2].Current);
 			Assert.Equal(100, progress[2].Percent);
+			Assert.All(progressThreads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id)); // the form's thread
 		}
 
 		[Fact]
 		public void CancelStopsAfterTheCurrentTable()
 		{
-			Assert.Equal(Resources.Resource1.UploadCanceled, Upload(true, "[dbo].[Customers]", "[dbo].[Notes]"));
+			Assert.Equal(Resources.Resource1.UploadCanceled, Upload(new InlineContext(), true, "[dbo].[Customers]", "[dbo].[Notes]"));
 			Assert.False(File.Exists(Path.Combine(simpleDb, "Notes.txt")));
 		}
 
 		[Fact]
 		public void ServerErrorEndsTheUploadWithItsMessage()
 		{
-			Assert.Contains("no such table: Missing", Upload(false, "[dbo].[Missing]"));
+			Assert.Contains("no such table: Missing", Upload(new WindowsFormsSynchronizationContext(), false, "[dbo].[Missing]"));
 		}
 	}
 }
